@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -17,8 +18,11 @@ public class MappingTests
         return Encoding.UTF8.GetString(stream.ToArray());
     }
 
-    static RemoteReleaseTestCaseMapping Read(string body) => (RemoteReleaseTestCaseMapping)Serializer.ReadObject(new MemoryStream(
-        Encoding.UTF8.GetBytes($"<RemoteReleaseTestCaseMapping xmlns=\"{Ns}\">{body}</RemoteReleaseTestCaseMapping>")));
+    static RemoteReleaseTestCaseMapping Parse(string xml) =>
+        (RemoteReleaseTestCaseMapping)Serializer.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(xml)));
+
+    static RemoteReleaseTestCaseMapping Read(string body) =>
+        Parse($"<RemoteReleaseTestCaseMapping xmlns=\"{Ns}\">{body}</RemoteReleaseTestCaseMapping>");
 
     [Fact]
     public void WritesAndReadsTheDataContract()
@@ -26,7 +30,7 @@ public class MappingTests
         var xml = Write(new RemoteReleaseTestCaseMapping { ReleaseId = 3, TestCaseId = 9 });
         Assert.StartsWith($"<RemoteReleaseTestCaseMapping xmlns=\"{Ns}\"", xml);
         Assert.EndsWith("><ReleaseId>3</ReleaseId><TestCaseId>9</TestCaseId></RemoteReleaseTestCaseMapping>", xml);
-        var mapping = (RemoteReleaseTestCaseMapping)Serializer.ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(xml)));
+        var mapping = Parse(xml);
         Assert.Equal((3, 9), (mapping.ReleaseId, mapping.TestCaseId));
         Assert.Equal(0, Read("<TestCaseId>9</TestCaseId>").ReleaseId);
     }
@@ -39,21 +43,22 @@ public class MappingTests
     public void NotifiesRealChangesOnly()
     {
         var mapping = new RemoteReleaseTestCaseMapping { ReleaseId = 1 };
-        var names = "";
-        mapping.PropertyChanged += (sender, e) => names += (sender == mapping ? " " : " ?") + e.PropertyName;
+        var names = new List<string>();
+        mapping.PropertyChanged += (sender, e) => { Assert.Same(mapping, sender); names.Add(e.PropertyName); };
         mapping.ReleaseId = 1;
         mapping.ReleaseId = 2;
         mapping.TestCaseId = 4;
-        Assert.Equal(" ReleaseId TestCaseId", names);
+        Assert.Equal(new[] { "ReleaseId", "TestCaseId" }, names);
     }
 
     [Fact]
     public void RoundTripsThroughBinaryFormatterWithoutExtensionData()
     {
         var stream = new MemoryStream();
-        new BinaryFormatter().Serialize(stream, Read("<Note>new</Note><ReleaseId>3</ReleaseId><TestCaseId>9</TestCaseId>"));
+        var formatter = new BinaryFormatter();
+        formatter.Serialize(stream, Read("<Note>new</Note><ReleaseId>3</ReleaseId><TestCaseId>9</TestCaseId>"));
         stream.Position = 0;
-        var copy = (RemoteReleaseTestCaseMapping)new BinaryFormatter().Deserialize(stream);
+        var copy = (RemoteReleaseTestCaseMapping)formatter.Deserialize(stream);
         Assert.Equal((3, 9, null), (copy.ReleaseId, copy.TestCaseId, copy.ExtensionData));
     }
 }
